@@ -20,6 +20,7 @@ namespace ResourcesTests
 
         [Theory]
         [InlineData(typeof(AutoDarkModeLib.Properties.Resources), 366)]
+        [InlineData(typeof(AutoDarkModeConfig.Properties.Resources), 228)]
         public void EveryPropertyReturnsItsTextByKey(Type resources, int count)
         {
             PropertyInfo[] properties = StringProperties(resources);
@@ -38,6 +39,7 @@ namespace ResourcesTests
 
         [Theory]
         [InlineData(typeof(AutoDarkModeLib.Properties.Resources))]
+        [InlineData(typeof(AutoDarkModeConfig.Properties.Resources))]
         public void CultureWithoutResourcesFallsBackToNeutralText(Type resources)
         {
             PropertyInfo culture = resources.GetProperty("Culture");
