@@ -24,15 +24,16 @@ namespace ResourcesTests
         public void EveryPropertyReturnsItsTextByKey(Type resources, int count)
         {
             PropertyInfo[] properties = StringProperties(resources);
+            ResourceManager manager = Manager(resources);
             Assert.Equal(count, properties.Length);
             foreach (PropertyInfo property in properties)
             {
                 string text = (string)property.GetValue(null);
                 Assert.False(string.IsNullOrWhiteSpace(text), property.Name);
-                Assert.Equal(Manager(resources).GetString(property.Name), text);
+                Assert.Equal(manager.GetString(property.Name), text);
             }
             // The neutral resources hold exactly the keys the class reads.
-            ResourceSet neutral = Manager(resources).GetResourceSet(CultureInfo.InvariantCulture, true, false);
+            ResourceSet neutral = manager.GetResourceSet(CultureInfo.InvariantCulture, true, false);
             string[] keys = neutral.Cast<DictionaryEntry>().Select(e => (string)e.Key).OrderBy(k => k, StringComparer.Ordinal).ToArray();
             Assert.Equal(properties.Select(p => p.Name).OrderBy(n => n, StringComparer.Ordinal), keys);
         }
@@ -44,11 +45,12 @@ namespace ResourcesTests
         {
             PropertyInfo culture = resources.GetProperty("Culture");
             object before = culture.GetValue(null);
+            ResourceManager manager = Manager(resources);
             try
             {
                 culture.SetValue(null, new CultureInfo("de-DE"));
                 foreach (PropertyInfo property in StringProperties(resources))
-                    Assert.Equal(Manager(resources).GetString(property.Name, CultureInfo.InvariantCulture), property.GetValue(null));
+                    Assert.Equal(manager.GetString(property.Name, CultureInfo.InvariantCulture), property.GetValue(null));
             }
             finally
             {
